@@ -160,15 +160,18 @@ namespace MCTao.Tests
         }
 
         /// <summary>
-        /// Waits until the list thread and the thumbnail thread that it started are done.
+        /// Waits until the list thread and the thumbnail thread that it started are done. Form1's
+        /// threads change its controls directly; under Mono that races with the message loop's own
+        /// changes, so the loop is not run meanwhile.
         /// </summary>
         public void Settle()
         {
-            App.Pump(() =>
+            foreach (string name in new[] { "listThread", "imgThread" })
             {
-                Thread list = (Thread)App.Get(Form, "listThread"), img = (Thread)App.Get(Form, "imgThread");
-                return (list == null || !list.IsAlive) && (img != null && !img.IsAlive);
-            });
+                Thread thread = (Thread)App.Get(Form, name);
+                Assert.True(thread == null || thread.Join(20000), name + " timed out");
+            }
+            Application.DoEvents();
         }
 
         public void Click(string handler, object sender = null)
