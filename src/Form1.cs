@@ -29,6 +29,7 @@ namespace MCTao
         private int allNum;
         private UI.Wait wait;
         private Dictionary<String, ArrayList> cacheDicArr = new Dictionary<string, ArrayList>();
+        private Dictionary<String, int[]> cachePageArr = new Dictionary<string, int[]>();
 
         private ToolTip toolTip;
         private Image initImage;
@@ -249,11 +250,14 @@ namespace MCTao
             // 2, no search, page 1 gives md5 of "2__1". The same filter always reuses the first
             // fetched list for the life of the form.
             String cacheKey = Math.md5(selectOptionIndex.ToString() + "_" + searchStr + "_" + curPage.ToString(),"x2");
-            // On a cache hit, totalPage, curPage and allNum keep the values from the last server
-            // fetch.
+            // totalPage, curPage and allNum are cached with the list, so a cache hit shows the
+            // pager of its own filter.
             if(cacheDicArr.ContainsKey(cacheKey))
             {
               ls = cacheDicArr[cacheKey];
+              totalPage = cachePageArr[cacheKey][0];
+              curPage = cachePageArr[cacheKey][1];
+              allNum = cachePageArr[cacheKey][2];
             }
             else
             {
@@ -290,6 +294,7 @@ namespace MCTao
                     copyList.Add(item);
                 }
                 cacheDicArr.Add(cacheKey,copyList);
+                cachePageArr.Add(cacheKey, new int[] { totalPage, curPage, allNum });
                 ls = copyList;
             }
 
@@ -521,13 +526,10 @@ namespace MCTao
                 {
                     img = Image.FromFile(filePath);
                 }
-                if (null != img)
-                {
-                    is1.Images.Add(img);
-                }
+                // The placeholder stands in for a URL that yields no image, so row i keeps image i.
+                is1.Images.Add(null != img ? img : initImage);
             }
-            // The placeholder list is swapped for is1 in one step after all images are loaded. A
-            // URL that yields no image is not added, which shifts later indexes.
+            // The placeholder list is swapped for is1 in one step after all images are loaded.
             imageList1.Images.Clear();
 
             listView1.LargeImageList = is1;

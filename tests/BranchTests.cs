@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -70,6 +71,49 @@ namespace MCTao.Tests
                 System.Threading.Thread.Sleep(300);
                 Assert.Equal(new[] { "https://detail.shop.example/item.htm?id=10001" }, App.Opened());
             }
+        }
+
+        [Fact]
+        public void CacheHit_ShowsThePagerOfItsOwnFilter()
+        {
+            using (Service s = new Service())
+            {
+                s.Open();
+                s.Click("Option_Click", s.Control<Label>("O_1"));
+                s.Click("Option_Click", s.Control<Label>("O_0"));
+                s.Click("Option_Click", s.Control<Label>("O_2"));
+                s.Click("Option_Click", s.Control<Label>("O_0"));
+                Assert.Equal("第 1 页 /共 4 页", s.Control<Label>("pagelabel").Text);
+                Assert.True(s.Control<PictureBox>("next").Visible);
+            }
+        }
+
+        [Fact]
+        public void MissingImage_KeepsTheRowsAfterItOnTheirOwnThumbnails()
+        {
+            using (Service s = new Service())
+            {
+                s.Open();
+                ListView list = s.Control<ListView>("listView1");
+                Assert.StartsWith("三只松鼠", list.Items[2].Text);
+                Assert.Equal(list.Items.Count, list.LargeImageList.Images.Count);
+                Color placeholder = Center((Image)App.Get(s.Form, "initImage"));
+                Color p4 = Center(Tool.Url.SetUrlImage("http://img.shop.example/p4.png"));
+                Assert.True(Near(placeholder, Center(list.LargeImageList.Images[list.Items[2].ImageIndex])));
+                Assert.True(Near(p4, Center(list.LargeImageList.Images[list.Items[3].ImageIndex])));
+            }
+        }
+
+        private static Color Center(Image image)
+        {
+            Bitmap bitmap = new Bitmap(image);
+            return bitmap.GetPixel(bitmap.Width / 2, bitmap.Height / 2);
+        }
+
+        private static bool Near(Color a, Color b)
+        {
+            // The list's images have 8-bit colour, which moves each channel by up to 26.
+            return System.Math.Abs(a.R - b.R) <= 26 && System.Math.Abs(a.G - b.G) <= 26 && System.Math.Abs(a.B - b.B) <= 26;
         }
     }
 }
