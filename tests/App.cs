@@ -27,9 +27,10 @@ namespace MCTao.Tests
         private static bool joined;
 
         /// <summary>
-        /// Subscribes Program's resolver, which loads Newtonsoft.Json from MCTao.exe's resources.
+        /// Subscribes Program's resolver, which loads Newtonsoft.Json from MCTao.exe's resources,
+        /// and puts the xdg-open stand-in first on PATH, writing to BrowserLog.
         /// </summary>
-        public static void ResolveEmbedded()
+        public static void Join()
         {
             if (joined)
             {
@@ -120,7 +121,7 @@ namespace MCTao.Tests
 
         public Service(params string[] settings)
         {
-            App.ResolveEmbedded();
+            App.Join();
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;

@@ -7,7 +7,7 @@ namespace MCTao.Tests
     {
         public ToolTests()
         {
-            App.ResolveEmbedded();
+            App.Join();
         }
 
         [Fact]
