@@ -175,6 +175,14 @@ namespace MCTao.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Chooses the menu item 检查版本, answering its box with answer; returns the boxes' texts.
+        /// </summary>
+        public List<string> CheckVersion(DialogResult answer)
+        {
+            return App.Answer(answer, () => Control<ToolStripMenuItem>("检查更新ToolStripMenuItem").PerformClick());
+        }
+
         public void Click(string handler, object sender = null)
         {
             App.Call(Form, handler, sender, EventArgs.Empty);

@@ -10,25 +10,20 @@ namespace MCTao.Tests
     /// </summary>
     public class BranchTests
     {
-        private static string[] CheckVersion(Service s)
-        {
-            return App.Answer(DialogResult.OK, () => s.Control<ToolStripMenuItem>("检查更新ToolStripMenuItem").PerformClick()).ToArray();
-        }
-
         [Fact]
         public void CheckVersion_SaysWhatTheServiceAnswered()
         {
             using (Service s = new Service())
             {
                 s.Open();
-                Assert.Equal(new[] { "不需要更新" }, CheckVersion(s));
+                Assert.Equal(new[] { "不需要更新" }, s.CheckVersion(DialogResult.OK));
                 s.Down();
-                Assert.Equal(new[] { "请求失败" }, CheckVersion(s));
+                Assert.Equal(new[] { "请求失败" }, s.CheckVersion(DialogResult.OK));
             }
             using (Service s = new Service("STUB_LATEST=1.0.2", "STUB_STATE=0"))
             {
                 s.Open();
-                Assert.Equal(new[] { "版本服务维护中，请稍后再试" }, CheckVersion(s));
+                Assert.Equal(new[] { "版本服务维护中，请稍后再试" }, s.CheckVersion(DialogResult.OK));
             }
         }
 
@@ -39,7 +34,7 @@ namespace MCTao.Tests
             {
                 s.Open(DialogResult.OK);
                 Assert.True(s.Form.Visible);
-                App.Answer(DialogResult.Cancel, () => s.Control<ToolStripMenuItem>("检查更新ToolStripMenuItem").PerformClick());
+                s.CheckVersion(DialogResult.Cancel);
                 Assert.True(s.Form.IsDisposed);
             }
         }

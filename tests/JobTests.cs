@@ -168,7 +168,7 @@ namespace MCTao.Tests
             {
                 s.Open(DialogResult.Cancel);
                 Assert.True(s.Form.Visible);
-                Assert.Equal(new[] { UpdateMsg }, App.Answer(DialogResult.OK, () => s.Control<ToolStripMenuItem>("检查更新ToolStripMenuItem").PerformClick()));
+                Assert.Equal(new[] { UpdateMsg }, s.CheckVersion(DialogResult.OK));
                 App.Pump(() => App.Opened().Length == 1);
                 Assert.Equal("http://www.shop.example/mctao/download", App.Opened()[0]);
             }
