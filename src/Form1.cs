@@ -100,8 +100,8 @@ namespace MCTao
             panel4.BackColor = Color.FromArgb(0, 0, 0, 0);
             panel4.BringToFront();
 
-            // The worker threads for the list and images touch controls directly. This line turns
-            // off the cross-thread check that would otherwise throw.
+            // The worker threads for the list and images hand each change to the controls to the UI
+            // thread through Invoke. This line turns off the cross-thread check all the same.
             Control.CheckForIllegalCrossThreadCalls = false;
             initImage = (Image)Layer.getResObject("MCTao.Properties.Resources", "goods");
 
@@ -232,7 +232,7 @@ namespace MCTao
 
             Dictionary<String, String> getData = new Dictionary<string, string>();
             getData.Add("option", selectOptionIndex.ToString());
-            String searchStr = search.Text.Trim();
+            String searchStr = (String)Invoke((Func<String>)delegate { return search.Text.Trim(); });
             // The placeholder hint is not a real query, so it is sent as an empty search.
             if (searchStr == searchTip)
             {
@@ -242,9 +242,12 @@ namespace MCTao
             getData.Add("page", curPage.ToString());
 
 
-            Layer.ClearListViewItem(listView1);
-            listView1.LargeImageList = imageList1;
-            imageList1.ImageSize = new Size(230, 230);
+            Invoke((MethodInvoker)delegate
+            {
+                Layer.ClearListViewItem(listView1);
+                listView1.LargeImageList = imageList1;
+                imageList1.ImageSize = new Size(230, 230);
+            });
 
             // The cache key joins option, search text and page before hashing. For example option
             // 2, no search, page 1 gives md5 of "2__1". The same filter always reuses the first
@@ -265,11 +268,13 @@ namespace MCTao
                 Dictionary<String, Object> dic = Tool.String.DecodeJson<String, Object>(gv);
                 if (null == dic)
                 {
-
-                    if (DialogResult.OK == MessageBox.Show("异常错误"))
+                    Invoke((MethodInvoker)delegate
                     {
-                        Close();
-                    }
+                        if (DialogResult.OK == MessageBox.Show("异常错误"))
+                        {
+                            Close();
+                        }
+                    });
                     return;
                 }
                 // The server's page numbers replace the requested ones. curPage here can differ
@@ -301,21 +306,24 @@ namespace MCTao
 
             // Each row first gets the placeholder image, so index i in the image list lines up
             // with row i before real thumbnails arrive.
-            for (int m = 0; m < ls.Count; m++)
+            Invoke((MethodInvoker)delegate
             {
-                Dictionary<String, String> data = (Dictionary<String, String>)ls[m];
-                imageList1.Images.Add(initImage);
-            }
-            listView1.SmallImageList = imageList1;
-            for (int i = 0; i < ls.Count; i++)
-            {
-                Dictionary<String, String> data = (Dictionary<String, String>)ls[i];
-                String title = "";
-                title = data["shortitle"] + " - " + data["newmoney"] + " 元";
-                listView1.Items.Add(title);
-                listView1.Items[i].ImageIndex = i;
-            }
-            initPageButton();
+                for (int m = 0; m < ls.Count; m++)
+                {
+                    Dictionary<String, String> data = (Dictionary<String, String>)ls[m];
+                    imageList1.Images.Add(initImage);
+                }
+                listView1.SmallImageList = imageList1;
+                for (int i = 0; i < ls.Count; i++)
+                {
+                    Dictionary<String, String> data = (Dictionary<String, String>)ls[i];
+                    String title = "";
+                    title = data["shortitle"] + " - " + data["newmoney"] + " 元";
+                    listView1.Items.Add(title);
+                    listView1.Items[i].ImageIndex = i;
+                }
+                initPageButton();
+            });
 
             try
             {
@@ -530,14 +538,17 @@ namespace MCTao
                 is1.Images.Add(null != img ? img : initImage);
             }
             // The placeholder list is swapped for is1 in one step after all images are loaded.
-            imageList1.Images.Clear();
-
-            listView1.LargeImageList = is1;
-            listView1.SmallImageList = is1;
-            for (int i = 0; i < ls.Count; i++)
+            Invoke((MethodInvoker)delegate
             {
-                listView1.Items[i].ImageIndex = i;
-            }
+                imageList1.Images.Clear();
+
+                listView1.LargeImageList = is1;
+                listView1.SmallImageList = is1;
+                for (int i = 0; i < ls.Count; i++)
+                {
+                    listView1.Items[i].ImageIndex = i;
+                }
+            });
             GC.Collect();
         }
 
@@ -579,6 +590,21 @@ namespace MCTao
                 GC.Collect();
                 Console.WriteLine("捕获到线程终止异常");
             }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // The list and thumbnail threads hand their changes to this form through Invoke, so
+            // they stop with it.
+            if (null != listThread)
+            {
+                listThread.Abort();
+            }
+            if (null != imgThread)
+            {
+                imgThread.Abort();
+            }
+            base.OnFormClosed(e);
         }
 
         /// <summary>

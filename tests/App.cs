@@ -161,16 +161,14 @@ namespace MCTao.Tests
         }
 
         /// <summary>
-        /// Waits until the list thread and the thumbnail thread that it started are done. Form1's
-        /// threads change its controls directly; under Mono that races with the message loop's own
-        /// changes, so the loop is not run meanwhile.
+        /// Runs the message loop, which carries out the changes that Form1's threads hand to it,
+        /// until the list thread and the thumbnail thread that it started are done.
         /// </summary>
         public void Settle()
         {
             foreach (string name in new[] { "listThread", "imgThread" })
             {
-                Thread thread = (Thread)App.Get(Form, name);
-                Assert.True(thread == null || thread.Join(20000), name + " timed out");
+                App.Pump(() => { Thread thread = (Thread)App.Get(Form, name); return thread == null || !thread.IsAlive; });
             }
             Application.DoEvents();
         }

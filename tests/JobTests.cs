@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -116,6 +118,8 @@ namespace MCTao.Tests
             using (Service s = new Service())
             {
                 s.Open();
+                List<Thread> changedBy = new List<Thread>();
+                s.Control<Label>("pagelabel").TextChanged += (sender, e) => changedBy.Add(Thread.CurrentThread);
                 Action<string, bool, bool> page = (label, back, forward) =>
                 {
                     Assert.Equal(label, s.Control<Label>("pagelabel").Text);
@@ -132,6 +136,8 @@ namespace MCTao.Tests
                 page("第 3 页 /共 4 页", true, true);
                 s.Click("first_Click");
                 page("第 1 页 /共 4 页", false, true);
+                Assert.NotEmpty(changedBy);
+                Assert.All(changedBy, thread => Assert.Same(Thread.CurrentThread, thread));
             }
         }
 
