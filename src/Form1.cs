@@ -109,12 +109,12 @@ namespace MCTao
 
             runGetListThread();
 
-            // Cleaning and caching run on separate threads at the same time. cleanImg deletes only
-            // temp_ files, which cacheImg names with a fresh random suffix.
+            // Cleaning and caching run on separate threads, caching only after cleaning is done, so
+            // cleanImg has made the folder and deletes no temp_ file that cacheImg is writing.
             Thread t1 = new Thread(cleanImg);
             t1.Start();
 
-            Thread t3 = new Thread(cacheImg);
+            Thread t3 = new Thread(() => { t1.Join(); cacheImg(); });
             t3.Start();
         }
 
