@@ -9,9 +9,10 @@ Settings, from the environment:
   STUB_LATEST  the latest version; checkmc answers {} for it (default 1.0.1, the program's own)
   STUB_FLUSH   flush of an update answer: 1 closes the program when the update is declined (default 0)
   STUB_STATE   state of an update answer: 0 answers only a message (default 1)
+  STUB_DELAY   seconds that each list answer waits, as a slow service would (default 0)
   STUB_LOG     file that each request is appended to (default: standard error)
 """
-import colorsys, json, math, os, struct, sys, zlib
+import colorsys, json, math, os, struct, sys, time, zlib
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlsplit
 
@@ -25,6 +26,7 @@ BANDS = [(0, math.inf), (0, 20), (20, 30), (30, 40), (40, 60), (60, 80), (80, 10
 LATEST = os.environ.get('STUB_LATEST', '1.0.1')
 FLUSH = int(os.environ.get('STUB_FLUSH', '0'))
 STATE = int(os.environ.get('STUB_STATE', '1'))
+DELAY = float(os.environ.get('STUB_DELAY', '0'))
 LOG = os.environ.get('STUB_LOG')
 visits = 0
 
@@ -85,6 +87,7 @@ class Handler(BaseHTTPRequestHandler):
         if path == '/listmc' and form.get('img') == '1':
             text = '@@'.join(p['img'] for p in PRODUCTS)
         elif path == '/listmc':
+            time.sleep(DELAY)
             text = json.dumps(listing(int(form.get('option') or 0), form.get('search', ''),
                                       int(form.get('page') or 1)), ensure_ascii=False)
         elif path == '/checkmc':

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -49,6 +51,24 @@ namespace MCTao.Tests
                 Assert.Empty(s.Rows());
                 Assert.All(new[] { "first", "pre", "next", "last" }, b => Assert.False(s.Control<PictureBox>(b).Visible));
                 Assert.False(s.Control<Label>("pagelabel").Visible);
+            }
+        }
+
+        [Fact]
+        public void ChoicesMadeWhileASlowListLoads_ListTheLastOne()
+        {
+            using (Service s = new Service("STUB_DELAY=1"))
+            {
+                s.Open();
+                foreach (string option in new[] { "O_1", "O_2" })
+                {
+                    App.Call(s.Form, "Option_Click", s.Control<Label>(option), EventArgs.Empty);
+                    // Lets the list thread send its request before the next choice stops it.
+                    Stopwatch sent = Stopwatch.StartNew();
+                    App.Pump(() => sent.ElapsedMilliseconds > 300);
+                }
+                s.Click("Option_Click", s.Control<Label>("O_3"));
+                Assert.Equal(4, s.Rows().Length);
             }
         }
 
