@@ -244,6 +244,8 @@ namespace MCTao
 
             Invoke((MethodInvoker)delegate
             {
+                // The rows are rebuilt, so hovering any of them builds its own tooltip again.
+                HoverItemIndex = -1;
                 Layer.ClearListViewItem(listView1);
                 listView1.LargeImageList = imageList1;
                 imageList1.ImageSize = new Size(230, 230);

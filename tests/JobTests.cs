@@ -151,6 +151,11 @@ namespace MCTao.Tests
                 App.Call(s.Form, "listView1_ItemMouseHover", list, new ListViewItemMouseHoverEventArgs(list.Items[1]));
                 Assert.Equal("名 称：蓝月亮洗衣液 3kg\n描 述：深层洁净，护色防串色\n原 价：69.90元\n活动价：45.90元\n优 势：第二件半价\n",
                     s.Control<ToolTip>("toolTip").GetToolTip(list));
+                // The pointer leaves the list, so that only these calls hover its rows.
+                Cursor.Position = Point.Empty;
+                s.Click("next_Click");
+                App.Call(s.Form, "listView1_ItemMouseHover", list, new ListViewItemMouseHoverEventArgs(list.Items[1]));
+                Assert.StartsWith("名 称：" + list.Items[1].Text.Split(' ')[0], s.Control<ToolTip>("toolTip").GetToolTip(list));
             }
         }
 
