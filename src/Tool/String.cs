@@ -74,7 +74,8 @@ namespace MCTao.Tool
         /// Writes target as a JPEG of the image at source at the given quality (1 to 100). An
         /// image larger than maxSide is scaled down to it: keeping its aspect ratio when
         /// keepRatio is true, else to a maxSide square. deleteSource removes source afterwards.
-        /// Any failure is swallowed: nothing is thrown.
+        /// The JPEG is written under a temp_ name first and then renamed, so target never holds
+        /// half a file for a reader. Any failure is swallowed: nothing is thrown.
         /// </summary>
         public static void CompressImage(string source, string target, int quality, int maxSide, bool keepRatio, bool deleteSource)
         {
@@ -97,7 +98,9 @@ namespace MCTao.Tool
                         ImageCodecInfo jpeg = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
                         EncoderParameters parameters = new EncoderParameters(1);
                         parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
-                        bitmap.Save(target, jpeg, parameters);
+                        string part = Path.Combine(Path.GetDirectoryName(target), "temp_" + Path.GetFileName(target));
+                        bitmap.Save(part, jpeg, parameters);
+                        File.Move(part, target);
                     }
                 }
                 if (deleteSource)
