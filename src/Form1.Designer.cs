@@ -31,8 +31,8 @@ namespace MCTao
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.软件介绍ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.更多ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.更多ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.块9包邮ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.检查更新ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.联系作者ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -80,12 +80,12 @@ namespace MCTao
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.更多ToolStripMenuItem,
+            this.软件介绍ToolStripMenuItem,
             this.进入天猫超市ToolStripMenuItem,
             this.一分试用三选一ToolStripMenuItem,
             this.猫超一分翻牌ToolStripMenuItem,
             this.每日九点一分抢购ToolStripMenuItem,
-            this.更多ToolStripMenuItem1});
+            this.更多ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(900, 25);
@@ -93,16 +93,16 @@ namespace MCTao
             this.menuStrip1.Text = "menuStrip1";
             this.menuStrip1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip1_ItemClicked);
             // 
+            // 软件介绍ToolStripMenuItem
+            // 
+            this.软件介绍ToolStripMenuItem.Name = "软件介绍ToolStripMenuItem";
+            this.软件介绍ToolStripMenuItem.Size = new System.Drawing.Size(68, 21);
+            this.软件介绍ToolStripMenuItem.Text = "软件介绍";
+            this.软件介绍ToolStripMenuItem.Click += new System.EventHandler(this.软件介绍ToolStripMenuItem_Click);
+            // 
             // 更多ToolStripMenuItem
             // 
-            this.更多ToolStripMenuItem.Name = "更多ToolStripMenuItem";
-            this.更多ToolStripMenuItem.Size = new System.Drawing.Size(68, 21);
-            this.更多ToolStripMenuItem.Text = "软件介绍";
-            this.更多ToolStripMenuItem.Click += new System.EventHandler(this.更多ToolStripMenuItem_Click);
-            // 
-            // 更多ToolStripMenuItem1
-            // 
-            this.更多ToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.更多ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.块9包邮ToolStripMenuItem,
             this.检查更新ToolStripMenuItem,
             this.联系作者ToolStripMenuItem,
@@ -110,9 +110,9 @@ namespace MCTao
             this.淘金币50超值兑ToolStripMenuItem,
             this.兑换无门槛天猫优惠券ToolStripMenuItem,
             this.签到做任务领淘金币ToolStripMenuItem});
-            this.更多ToolStripMenuItem1.Name = "更多ToolStripMenuItem1";
-            this.更多ToolStripMenuItem1.Size = new System.Drawing.Size(44, 21);
-            this.更多ToolStripMenuItem1.Text = "更多";
+            this.更多ToolStripMenuItem.Name = "更多ToolStripMenuItem";
+            this.更多ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
+            this.更多ToolStripMenuItem.Text = "更多";
             // 
             // 块9包邮ToolStripMenuItem
             // 
@@ -493,8 +493,8 @@ namespace MCTao
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 软件介绍ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 更多ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 更多ToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem 块9包邮ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 检查更新ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 联系作者ToolStripMenuItem;

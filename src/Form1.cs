@@ -68,7 +68,7 @@ namespace MCTao
             }
         }
 
-        private void 更多ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 软件介绍ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             UI.About ui = new UI.About();
             ui.ShowDialog();

@@ -249,7 +249,7 @@ namespace MCTao.Tests
                 s.Open();
                 var dialogs = new[]
                 {
-                    new { item = "更多", content = Global.NAME + "|版本：V" + Global.VERSION + "|联系作者 QQ：" + Global.QQ + "|关闭" },
+                    new { item = "软件介绍", content = Global.NAME + "|版本：V" + Global.VERSION + "|联系作者 QQ：" + Global.QQ + "|关闭" },
                     new { item = "扫码领红包", content = "|打开手机淘宝或支付宝，扫一扫上面的二维码，领取红包。|关闭" },
                     new { item = "兑换无门槛天猫优惠券", content = "打开手机淘宝，进入“淘金币”频道，用淘金币兑换无门槛天猫优惠券，下单时自动抵扣。|关闭" },
                     new { item = "签到做任务领淘金币", content = "每天打开手机淘宝，进入“淘金币”频道签到、做任务，即可领取淘金币。|关闭" },
