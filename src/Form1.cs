@@ -292,9 +292,9 @@ namespace MCTao
                     // Each JSON item is flattened to string values so ls holds
                     // Dictionary<String,String>. The hover, click and image code all cast to that
                     // type.
-                    JObject data = (JObject)Newtonsoft.Json.Linq.JObject.Parse(list[i].ToString());
+                    JObject data = JObject.Parse(list[i].ToString());
                     Dictionary<String, String> item = new Dictionary<string, string>();
-                    foreach (KeyValuePair<String, Newtonsoft.Json.Linq.JToken> kvp in data)
+                    foreach (KeyValuePair<String, JToken> kvp in data)
                     {
                         item.Add(kvp.Key, kvp.Value.ToString());
                     }
@@ -312,15 +312,13 @@ namespace MCTao
             {
                 for (int m = 0; m < ls.Count; m++)
                 {
-                    Dictionary<String, String> data = (Dictionary<String, String>)ls[m];
                     imageList1.Images.Add(initImage);
                 }
                 listView1.SmallImageList = imageList1;
                 for (int i = 0; i < ls.Count; i++)
                 {
                     Dictionary<String, String> data = (Dictionary<String, String>)ls[i];
-                    String title = "";
-                    title = data["shortitle"] + " - " + data["newmoney"] + " 元";
+                    String title = data["shortitle"] + " - " + data["newmoney"] + " 元";
                     listView1.Items.Add(title);
                     listView1.Items[i].ImageIndex = i;
                 }
@@ -353,7 +351,7 @@ namespace MCTao
             {
                 search.Text = "";
             }
-            if (search.Text.ToString() == searchTip)
+            if (search.Text == searchTip)
             {
                 search.Text = "";
             }
@@ -623,7 +621,7 @@ namespace MCTao
             {
                 // Files named temp_ are partial downloads left by cacheImg. On each start they are
                 // removed before the compressed copies are checked.
-                if (file.Name.ToString().IndexOf("temp_") == 0)
+                if (file.Name.IndexOf("temp_") == 0)
                 {
                     file.Delete();
                 }
@@ -744,7 +742,7 @@ namespace MCTao
                     {
                         continue;
                     }
-                    String imgPath = myStr.ToString().Trim();
+                    String imgPath = myStr.Trim();
                     String fileName = Math.md5(imgPath, "x2") + ".jpg";
                     String filePath = Tool.String.ContactFile(imgDir, fileName);
 

@@ -22,7 +22,7 @@ namespace MCTao
             Application.Run(new Form1());
         }
 
-        private static Assembly CurrentDomain_AssemblyResolve(object sender, System.ResolveEventArgs args)
+        private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
             AssemblyName aName = new AssemblyName(args.Name);
             // Resource names take the default namespace prefix, so "Newtonsoft.Json" maps to
