@@ -95,7 +95,7 @@ namespace MCTao
 
             setOption();             //初始化界面
             MaximizeBox = false;        //禁用窗口最大化
-            this.Text = "跌破底价淘便宜 V1.0.1";
+            this.Text = Global.NAME + " V" + Global.VERSION;
             panel4.Visible = false;
             panel4.BackColor = Color.FromArgb(0, 0, 0, 0);
             panel4.BringToFront();
@@ -130,7 +130,7 @@ namespace MCTao
         private void checkUpdate(int way = 0)
         {
             Dictionary<String, String> postData = new Dictionary<string, string>();
-            postData.Add("version", "1.0.1");
+            postData.Add("version", Global.VERSION);
             String checUrl = "http://api.shop.example/checkmc";
             String jr = Url.Post(checUrl, postData);
             try
@@ -514,7 +514,7 @@ namespace MCTao
 
         private void updateImg()
         {
-            String imgDir = Tool.String.ContactFile(Tool.String.GetAppPath(), "tmcimages");
+            String imgDir = Tool.String.ContactFile(Tool.String.GetAppPath(), Global.IMG);
             ImageList is1 = new ImageList();
             is1.ImageSize = new Size(230, 230);
             // Reads ls, the shared list, from a worker thread. A new getList run can replace ls
@@ -612,7 +612,7 @@ namespace MCTao
         /// </summary>
         private void cleanImg()
         {
-            String imgDir = Tool.String.ContactFile(Tool.String.GetAppPath(), "tmcimages");
+            String imgDir = Tool.String.ContactFile(Tool.String.GetAppPath(), Global.IMG);
             if (!Tool.String.IsExistDir(imgDir))
             {
                 Tool.String.CreateDir(imgDir);
@@ -699,7 +699,7 @@ namespace MCTao
 
         private void 淘金币50超值兑ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Url.Web("https://taojinbi.taobao.com/half/list.htm");
+            Url.Web(Global.TAOJINBIDUI);
         }
 
         private void 一分试用三选一ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -735,7 +735,7 @@ namespace MCTao
 
             if (null != imgArr)
             {
-                String imgDir = Tool.String.ContactFile(Tool.String.GetAppPath(), "tmcimages");
+                String imgDir = Tool.String.ContactFile(Tool.String.GetAppPath(), Global.IMG);
                 foreach (String myStr in imgArr)
                 {
                     if (myStr.Trim() == "")
