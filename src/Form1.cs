@@ -515,8 +515,8 @@ namespace MCTao
         private void updateImg()
         {
             String imgDir = Tool.String.ContactFile(Tool.String.GetAppPath(), Global.IMG);
-            ImageList is1 = new ImageList();
-            is1.ImageSize = new Size(230, 230);
+            ImageList thumbnails = new ImageList();
+            thumbnails.ImageSize = new Size(230, 230);
             // Reads ls, the shared list, from a worker thread. A new getList run can replace ls
             // while this loop runs.
             for (int i = 0; i < ls.Count; i++)
@@ -535,15 +535,15 @@ namespace MCTao
                     img = Image.FromFile(filePath);
                 }
                 // The placeholder stands in for a URL that yields no image, so row i keeps image i.
-                is1.Images.Add(null != img ? img : initImage);
+                thumbnails.Images.Add(null != img ? img : initImage);
             }
-            // The placeholder list is swapped for is1 in one step after all images are loaded.
+            // The placeholders are swapped for thumbnails in one step after all images are loaded.
             Invoke((MethodInvoker)delegate
             {
                 imageList1.Images.Clear();
 
-                listView1.LargeImageList = is1;
-                listView1.SmallImageList = is1;
+                listView1.LargeImageList = thumbnails;
+                listView1.SmallImageList = thumbnails;
                 for (int i = 0; i < ls.Count; i++)
                 {
                     listView1.Items[i].ImageIndex = i;
